@@ -21,7 +21,6 @@ using System.ServiceProcess;
 
 
 using System.Net.Security;
-using lib;
 
 namespace SelroLio
 {
@@ -186,6 +185,7 @@ namespace SelroLio
                 glob.Dashboard_NumberOfWarning = 0;
                 if (Read_Database_File_And_Fill_ClassObject() == true && globcls.db_obj.current_serial_number != "")
                 {
+                    glob.Device_Serial = globcls.db_obj.current_serial_number;
                     globcls.serialnumber_node_obj_P = new serialnumber_node();
                     for (int i = 0; i < globcls.db_obj.serialnumber_node_arr_o.Length; i++)
                     {
@@ -202,6 +202,7 @@ namespace SelroLio
                         if (DB_ver > L_currec_ver)
                         {
                             glob.Dashboard_NumberOfWarning++;
+                            glob.NewVersionPath = globcls.serialnumber_node_obj_P.version_path;
                         }
                     }
                     if (globcls.serialnumber_node_obj_P.result_code_init == "2" && globcls.serialnumber_node_obj_P.result_code_init != "" && globcls.serialnumber_node_obj_P.result_code_init != null)

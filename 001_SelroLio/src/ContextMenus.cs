@@ -73,6 +73,37 @@ namespace SelroLio
                 sep = new ToolStripSeparator();
                 menu.Items.Add(sep);
 
+                //RDService Updater
+                item = new ToolStripMenuItem();
+                item.Text = " RDService Updater";
+                item.AutoToolTip = true;
+                item.ToolTipText = "Update RenbeVex RDService";
+                item.Click += new EventHandler(Run_RDService_Updater);
+                item.Image = SelroLio.Properties.Resources.RDServiceVersion;
+                menu.Items.Add(item);
+                sep = new ToolStripSeparator();
+                menu.Items.Add(sep);
+
+                //Help
+                item = new ToolStripMenuItem();
+                item.Text = " Help";
+                item.AutoToolTip = true;
+                item.ToolTipText = "Help for RenbeVex RDService";
+                item.Click += new EventHandler(Help_Click);
+                item.Image = SelroLio.Properties.Resources.helpClient;
+                menu.Items.Add(item);
+                sep = new ToolStripSeparator();
+                menu.Items.Add(sep);
+
+                //Exit
+                item = new ToolStripMenuItem();
+                item.Text = " Exit";
+                item.AutoToolTip = true;
+                item.ToolTipText = "Exit RDService Client";
+                item.Click += new EventHandler(Exit_Click);
+                item.Image = SelroLio.Properties.Resources.close;
+                menu.Items.Add(item);
+
                 return menu;
             }
             catch (Exception ex)

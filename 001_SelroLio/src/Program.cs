@@ -43,6 +43,7 @@ namespace SelroLio
                 using (ProcessIcon pi = new ProcessIcon())
                 {
                     pi.Display();
+                    Start_Timer();
                     Application.Run();
                 }
             }

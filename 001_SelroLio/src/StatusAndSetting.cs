@@ -1,4 +1,3 @@
-using SelroLio.MyForm;
 using Newtonsoft.Json;
 using System;
 using System.Configuration;
@@ -149,6 +148,7 @@ namespace SelroLio
             try
             {
                 Start_Timer();
+                CreateFileWatcher_ForStatusAndSettingForm();
                 CommonMethods.LoadConfigFile();
                 ReadDatabaseAndUpdate_StatusandSettingFORM();
                 // current port and Protocol fetching
@@ -863,7 +863,7 @@ namespace SelroLio
             {
                 if (File.Exists(CommonMethods.DatabaseFlePath))
                 {
-                    globcls.db_obj = JsonConvert.DeserializeObject<Database>(CommonMethods.Decrypt(File.ReadAllText(CommonMethods.DatabaseFlePath), "<DATABASE_KEY>"));
+                    globcls.db_obj = JsonConvert.DeserializeObject<Database>(CommonMethods.Decrypt(File.ReadAllText(CommonMethods.DatabaseFlePath), "#SHA256"));
                     if (globcls.db_obj.current_serial_number != "")
                     {
                         globcls.serialnumber_node_obj_P = new serialnumber_node();
