@@ -115,6 +115,12 @@ namespace Tests
                 form.Show();
                 Assert.Equal("Device Serial No : SN300", Helpers.Find(form, "label2_SrNo").Text);
                 Assert.Equal("Result Code : 0", Helpers.Find(form, "label_InitResultCode").Text);
+
+                // A changed database shows without waiting for the form's timer.
+                Helpers.WriteDatabase(new serialnumber_node() { SR_Number = "SN301" });
+                for (int i = 0; i < 30 && !Helpers.Find(form, "label2_SrNo").Text.EndsWith("SN301"); i++, System.Threading.Thread.Sleep(100))
+                    Application.DoEvents();
+                Assert.Equal("Device Serial No : SN301", Helpers.Find(form, "label2_SrNo").Text);
             }
         }
     }
