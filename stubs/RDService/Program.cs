@@ -33,7 +33,6 @@ namespace RDService
 
         static void Main()
         {
-            File.WriteAllText(Path.Combine(Folder, ServiceName + ".pid"), Process.GetCurrentProcess().Id.ToString());
             ExeConfigurationFileMap map = new ExeConfigurationFileMap() { ExeConfigFilename = Path.Combine(Folder, "RenbeVex_RDService_WindowsService.exe.config") };
             KeyValueConfigurationCollection settings = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings.Settings;
             string protocol = settings["RDServiceIp"].Value.Split(':')[0];
@@ -50,6 +49,8 @@ namespace RDService
             File.WriteAllText(Path.Combine(Folder, "protocol.cnf"), protocol);
             if (!File.Exists(DatabasePath))
                 CreateDatabase(settings["DeviceSerialNumber"].Value);
+            // Written last: the service manager stand-in reports Running once the service answers.
+            File.WriteAllText(Path.Combine(Folder, ServiceName + ".pid"), Process.GetCurrentProcess().Id.ToString());
             Log("listening on " + protocol + " port " + port);
 
             while (true)
