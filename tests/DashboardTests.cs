@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SelroLio;
 using Xunit;
@@ -87,6 +89,52 @@ namespace Tests
                 NotifyIcon tray = (NotifyIcon)typeof(ProcessIcon).GetField("ni", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(icon);
                 System.Drawing.Color centre = tray.Icon.ToBitmap().GetPixel(8, 8);
                 Assert.True(centre.R > 150 && centre.G < 50, centre.ToString());
+            }
+        }
+
+        [Fact]
+        public void Tray_icon_shows_the_balloon_again_every_fiftieth_tick()
+        {
+            Helpers.WriteDatabase(new serialnumber_node() { SR_Number = "SN106", result_code_init = "2" });
+            using (ProcessIcon icon = new ProcessIcon())
+            {
+                ProcessIcon.Timer_ChangeIconPer5SecAndShowPopupPerHour.Stop();
+                FieldInfo balloon = typeof(ProcessIcon).GetField("ni_Ballon", BindingFlags.Instance | BindingFlags.NonPublic);
+                object atStart = balloon.GetValue(icon);
+                for (int tick = 1; tick < 50; tick++)
+                    Helpers.Raise(icon, "Timer_ChangeIconPer5SecAndShowPopupPerHour_Method");
+                Assert.Same(atStart, balloon.GetValue(icon));
+                Helpers.Raise(icon, "Timer_ChangeIconPer5SecAndShowPopupPerHour_Method");
+                Assert.NotSame(atStart, balloon.GetValue(icon));
+            }
+        }
+
+        [Fact]
+        public void Hourly_balloon_comes_through_the_message_loop_and_replaces_the_last_one()
+        {
+            Helpers.WriteDatabase(new serialnumber_node() { SR_Number = "SN107", result_code_init = "2" });
+            FieldInfo balloon = typeof(Program).GetField("notifyIcon_Main", BindingFlags.Static | BindingFlags.NonPublic);
+            balloon.SetValue(null, null);
+            Program.Start_Timer();
+            try
+            {
+                Program.MianTimer_ShowPopupPerHour.Interval = 100;
+                Thread.Sleep(500);
+                // Made off the loop, the balloon's clicks would never reach the dashboard.
+                Assert.Null(balloon.GetValue(null));
+                for (int i = 0; i < 50 && balloon.GetValue(null) == null; i++, Thread.Sleep(20))
+                    Application.DoEvents();
+                NotifyIcon first = (NotifyIcon)balloon.GetValue(null);
+                bool disposed = false;
+                first.Disposed += delegate { disposed = true; };
+                for (int i = 0; i < 50 && balloon.GetValue(null) == first; i++, Thread.Sleep(20))
+                    Application.DoEvents();
+                Assert.NotSame(first, balloon.GetValue(null));
+                Assert.True(disposed);
+            }
+            finally
+            {
+                Program.MianTimer_ShowPopupPerHour.Stop();
             }
         }
 

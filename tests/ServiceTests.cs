@@ -1,6 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using SelroLio;
 using Xunit;
@@ -38,6 +43,45 @@ namespace Tests
             Assert.True(CommonMethods.RDService_Status());
             Assert.Equal("RDService is STOPPED", CommonMethods.StopRDService());
             Assert.False(CommonMethods.RDService_Status());
+        }
+
+        [Fact]
+        public void Start_gives_up_on_a_service_that_never_runs()
+        {
+            string settings = Path.Combine(Helpers.Folder, "RenbeVex_RDService_WindowsService.exe.config");
+            File.Move(settings, settings + ".aside");
+            try
+            {
+                Task<string> start = Task.Run(() => CommonMethods.StartRDService());
+                Assert.True(start.Wait(TimeSpan.FromSeconds(60)), "StartRDService still waits");
+                Assert.NotEqual("RDService is RUNNING", start.Result);
+                Assert.False(CommonMethods.RDService_Status());
+            }
+            finally
+            {
+                File.Move(settings + ".aside", settings);
+            }
+        }
+
+        [Fact]
+        public void A_reply_that_comes_in_two_segments_is_read_whole()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Task.Run(() =>
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    stream.Read(new byte[4096], 0, 4096);
+                    byte[] first = Encoding.ASCII.GetBytes("{\"result_code\":0,"), second = Encoding.ASCII.GetBytes("\"result\":\"success\"}");
+                    stream.Write(first, 0, first.Length);
+                    Thread.Sleep(300);
+                    stream.Write(second, 0, second.Length);
+                }
+            });
+            Assert.Equal("{\"result_code\":0,\"result\":\"success\"}", CommonMethods.HTTP_Method(((IPEndPoint)listener.LocalEndpoint).Port, "/rd/ReInit"));
+            listener.Stop();
         }
 
         [Fact]

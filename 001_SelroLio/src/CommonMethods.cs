@@ -34,21 +34,20 @@ namespace SelroLio
             try
             {
                 string res = "";
-                HttpClient client = new HttpClient()
+                using (HttpClient client = new HttpClient()
                 {
                     BaseAddress = new Uri("https://localhost:" + port + "/"),
                     DefaultRequestHeaders = {
                         Accept = { new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json")}
                     },
                     Timeout = new TimeSpan(0, 0, 30)
-                };
+                })
+                {
+                    HttpResponseMessage response = client.GetAsync(method).Result;
 
-                HttpResponseMessage response = client.GetAsync(method).Result;
-
-                if (response.IsSuccessStatusCode)
-                { res = response.Content.ReadAsStringAsync().Result; }
-
-                client.Dispose();
+                    if (response.IsSuccessStatusCode)
+                    { res = response.Content.ReadAsStringAsync().Result; }
+                }
                 return res;
             }
             catch (Exception ex)
@@ -61,18 +60,19 @@ namespace SelroLio
         {
             try
             {
-                TcpClient tc = new TcpClient();
-                tc.Connect("localhost", port);
-                tc.ReceiveTimeout = (5 * 60 * 1000);
-                NetworkStream ns = tc.GetStream();
-                byte[] b1 = Encoding.ASCII.GetBytes(method);
-                ns.Write(b1, 0, b1.Length);
-                ns.Flush();
-                byte[] barr = new byte[tc.ReceiveBufferSize];
-                ns.Read(barr, 0, tc.ReceiveBufferSize);
-                String result = Encoding.ASCII.GetString(barr).Trim('\0');
-                tc.Close();
-                return result;
+                using (TcpClient tc = new TcpClient())
+                {
+                    tc.Connect("localhost", port);
+                    tc.ReceiveTimeout = (5 * 60 * 1000);
+                    NetworkStream ns = tc.GetStream();
+                    byte[] b1 = Encoding.ASCII.GetBytes(method);
+                    ns.Write(b1, 0, b1.Length);
+                    ns.Flush();
+                    // The reply may come in several segments: it ends when the service closes the
+                    // connection.
+                    String result = new StreamReader(ns, Encoding.ASCII).ReadToEnd().Trim('\0');
+                    return result;
+                }
             }
             catch (Exception ex)
             {
@@ -345,7 +345,7 @@ namespace SelroLio
                 if (sc.Status == ServiceControllerStatus.Stopped)
                 {
                     sc.Start();
-                    sc.WaitForStatus(ServiceControllerStatus.Running);
+                    sc.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                     glob.RDService_status_msg = "RDService is RUNNING";
                     return glob.RDService_status_msg;
                 }
@@ -355,7 +355,7 @@ namespace SelroLio
             catch (Exception ex)
             {
                 loger.WriteLog("err", "StartRDService() -" + ex.ToString());
-                if (ex.InnerException.Message.Contains("does not exist"))
+                if (ex.InnerException != null && ex.InnerException.Message.Contains("does not exist"))
                     glob.RDService_status_msg = "RDService is NOT Installed";
 
                 return ex.Message;

@@ -8,13 +8,14 @@ namespace SelroLio
     using System.IO;
 
     /// <summary>
-    /// Owns the tray icon and its five-second timer. Dispose releases the main tray icon only.
+    /// Owns the tray icon and its five-second timer. Dispose releases the main tray icon and the
+    /// timer.
     /// </summary>
     class ProcessIcon : IDisposable
     {
         NotifyIcon ni;
         NotifyIcon ni_Ballon;
-        public static System.Timers.Timer Timer_ChangeIconPer5SecAndShowPopupPerHour;
+        public static System.Windows.Forms.Timer Timer_ChangeIconPer5SecAndShowPopupPerHour;
 
         int timeToShowPOPUP;
 
@@ -23,8 +24,7 @@ namespace SelroLio
             try
             {
                 ni = new NotifyIcon();
-                // The timer starts before Display runs, so a tick can change the icon before it is
-                // visible.
+                // The timer starts before Display runs; its ticks come once the message loop runs.
                 Start_Timer();
                 // At startup the balloon appears only when there are warnings.
                 ShowPopUP();
@@ -56,6 +56,7 @@ namespace SelroLio
         {
             try
             {
+                Timer_ChangeIconPer5SecAndShowPopupPerHour.Dispose();
                 ni.Dispose();
             }
             catch (Exception e)
@@ -84,8 +85,8 @@ namespace SelroLio
         {
             try
             {
-                Timer_ChangeIconPer5SecAndShowPopupPerHour = new System.Timers.Timer();
-                Timer_ChangeIconPer5SecAndShowPopupPerHour.Elapsed += new ElapsedEventHandler(Timer_ChangeIconPer5SecAndShowPopupPerHour_Method);
+                Timer_ChangeIconPer5SecAndShowPopupPerHour = new System.Windows.Forms.Timer();
+                Timer_ChangeIconPer5SecAndShowPopupPerHour.Tick += new EventHandler(Timer_ChangeIconPer5SecAndShowPopupPerHour_Method);
                 Timer_ChangeIconPer5SecAndShowPopupPerHour.Interval = 5 * 1000;          //Timer Interval in milliseconds; 1000: 1sec; 
                 Timer_ChangeIconPer5SecAndShowPopupPerHour.Enabled = true;
                 Timer_ChangeIconPer5SecAndShowPopupPerHour.Start();
@@ -98,11 +99,11 @@ namespace SelroLio
 
 
         /// <summary>
-        /// Runs on a thread-pool thread, because the timer has no synchronizing object. The two
-        /// refresh calls must come first, since the icon colour and the count read the warning
-        /// fields they update.
+        /// Runs on the thread of the tray's message loop, so the balloon's clicks reach its handler.
+        /// The two refresh calls must come first, since the icon colour and the count read the
+        /// warning fields they update.
         /// </summary>
-        private void Timer_ChangeIconPer5SecAndShowPopupPerHour_Method(Object source, System.Timers.ElapsedEventArgs e)
+        private void Timer_ChangeIconPer5SecAndShowPopupPerHour_Method(Object source, EventArgs e)
         {
             try
             {
@@ -119,12 +120,15 @@ namespace SelroLio
                     ni.Icon = Properties.Resources.SelroLioGreen;
                 }
 
-                // Unlike ShowPopUP, this path does not check for warnings, so the balloon can
-                // report a total of zero.
+                // Every 50th tick the balloon is shown again, as in ShowPopUP only while there are
+                // warnings.
+                timeToShowPOPUP++;
                 if (timeToShowPOPUP == 50)
                 {
+                    timeToShowPOPUP = 0;
                     int totaltNumberOfWarnings = glob.Dashboard_NumberOfWarning + glob.ServiceStatus_NumberOfWarning;
-                    ShowBalloonTipDashboard(totaltNumberOfWarnings);
+                    if (totaltNumberOfWarnings != 0)
+                        ShowBalloonTipDashboard(totaltNumberOfWarnings);
                 }
             }
             catch (Exception m)
@@ -160,8 +164,10 @@ namespace SelroLio
         {
             try
             {
-                // Each balloon gets its own NotifyIcon, separate from the main tray icon. It must
-                // be visible before ShowBalloonTip, or nothing is shown.
+                // Each balloon gets its own NotifyIcon, separate from the main tray icon, and the
+                // previous one leaves the tray. It must be visible before ShowBalloonTip, or
+                // nothing is shown.
+                if (ni_Ballon != null) ni_Ballon.Dispose();
                 ni_Ballon = new NotifyIcon();
                 ni_Ballon.Visible = true;
                 ni_Ballon.Icon = SystemIcons.Exclamation;

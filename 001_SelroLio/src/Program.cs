@@ -15,7 +15,7 @@ namespace SelroLio
         static NotifyIcon notifyIcon_Main;
         static NotifyIcon ni_1;
         static NotifyIcon ni_2;
-        public static System.Timers.Timer MianTimer_ShowPopupPerHour;
+        public static System.Windows.Forms.Timer MianTimer_ShowPopupPerHour;
         static string prevMSG = "";
 
         /// <summary>
@@ -58,9 +58,9 @@ namespace SelroLio
         {
             try
             {
-                MianTimer_ShowPopupPerHour = new System.Timers.Timer();
-                MianTimer_ShowPopupPerHour.Elapsed += new ElapsedEventHandler(MianTimer_ShowPopupPerHour_Method);
-                // 3.6e+6 ms = 60 × 60 × 1000 = 3,600,000 ms, one hour. The first Elapsed fires one
+                MianTimer_ShowPopupPerHour = new System.Windows.Forms.Timer();
+                MianTimer_ShowPopupPerHour.Tick += new EventHandler(MianTimer_ShowPopupPerHour_Method);
+                // 3.6e+6 ms = 60 × 60 × 1000 = 3,600,000 ms, one hour. The first Tick fires one
                 // full interval after start, not immediately.
                 MianTimer_ShowPopupPerHour.Interval = (int)3.6e+6; //1 hour=3600000
                 MianTimer_ShowPopupPerHour.Enabled = true;
@@ -73,10 +73,10 @@ namespace SelroLio
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread because no SynchronizingObject is set. Errors are logged
-        /// with the message only, without the stack trace.
+        /// Runs on the thread of the tray's message loop, so the balloon's clicks reach its handler.
+        /// Errors are logged with the message only, without the stack trace.
         /// </summary>
-        private static void MianTimer_ShowPopupPerHour_Method(object source, System.Timers.ElapsedEventArgs e)
+        private static void MianTimer_ShowPopupPerHour_Method(object source, EventArgs e)
         {
             try
             {
@@ -160,7 +160,8 @@ namespace SelroLio
             try
             {
                 // Each call replaces the field with a new NotifyIcon, so the click handler is
-                // bound to that newest icon.
+                // bound to that newest icon; the previous one leaves the tray.
+                if (notifyIcon_Main != null) notifyIcon_Main.Dispose();
                 notifyIcon_Main = new NotifyIcon();
                 //make the icon visible
                 notifyIcon_Main.Visible = true;

@@ -63,7 +63,7 @@ namespace SelroLio
                 {
                     EnableControls();
                     changeGUIOnTimer();
-                    ReadDatabaseAndUpdate_StatusandSettingFORM();
+                    this.Invoke(new MethodInvoker(() => { ReadDatabaseAndUpdate_StatusandSettingFORM(); }));
                 }
                 else
                 {
@@ -125,14 +125,12 @@ namespace SelroLio
 
                 if (glob.RDserviceRunningStatus)
                 {
-                    label3_RDStatus.Invoke(new MethodInvoker(() => { label3_RDStatus.Text = "RDService is RUNNING"; }));
-                    this.label3_RDStatus.ForeColor = System.Drawing.Color.Green;
+                    label3_RDStatus.Invoke(new MethodInvoker(() => { label3_RDStatus.Text = "RDService is RUNNING"; label3_RDStatus.ForeColor = System.Drawing.Color.Green; }));
                     this.Btn_Switch.Invoke(new MethodInvoker(() => { this.Btn_Switch.Text = "STOP"; }));
                 }
                 else
                 {
-                    label3_RDStatus.Invoke(new MethodInvoker(() => { label3_RDStatus.Text = glob.RDService_status_msg; }));
-                    this.label3_RDStatus.ForeColor = System.Drawing.Color.Red;
+                    label3_RDStatus.Invoke(new MethodInvoker(() => { label3_RDStatus.Text = glob.RDService_status_msg; label3_RDStatus.ForeColor = System.Drawing.Color.Red; }));
                     this.Btn_Switch.Invoke(new MethodInvoker(() => { this.Btn_Switch.Text = "START"; }));
                 }
                 Check_Internet();
@@ -278,6 +276,7 @@ namespace SelroLio
         {
             try
             {
+                if (!this.radioButton_Manual.Checked) return;
                 glob.isProxyEnabled = "True";
                 this.textBox_ProxyAddress.Enabled = true;
                 this.textBox_port.Enabled = true;
@@ -994,7 +993,7 @@ namespace SelroLio
                 {
                     if (this.IsHandleCreated)
                     {
-                        ReadDatabaseAndUpdate_StatusandSettingFORM();
+                        this.Invoke(new MethodInvoker(() => { ReadDatabaseAndUpdate_StatusandSettingFORM(); }));
                         System.Threading.Thread.Sleep(300);
                     }
                     lastRead = lastWriteTime;
@@ -1143,6 +1142,7 @@ namespace SelroLio
                     if (this.radioButton_AUTO.Checked)
                     {
                         Config.AppSettings.Settings["isProxyEnabled"].Value = "false";
+                        Config.AppSettings.Settings["isCredentialsRequired"].Value = "false";
                         glob.isProxyEnabled = "False";
                     }
                     else
@@ -1161,6 +1161,8 @@ namespace SelroLio
                                 Config.AppSettings.Settings["ProxyPS"].Value = Encrypt(this.textBox_ProxyPassword.Text, "<PROXY_CREDENTIAL_KEY>");
                             }
                         }
+                        else
+                            Config.AppSettings.Settings["isCredentialsRequired"].Value = "false";
                     }
 
                     string protocl_slctd = "";

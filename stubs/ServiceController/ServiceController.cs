@@ -15,6 +15,11 @@ namespace System.ServiceProcess
         Running = 4
     }
 
+    public class TimeoutException : SystemException
+    {
+        public TimeoutException(string message) : base(message) { }
+    }
+
     public class ServiceController
     {
         public string ServiceName { get; set; }
@@ -51,6 +56,17 @@ namespace System.ServiceProcess
         {
             while (Status != desiredStatus)
                 Thread.Sleep(250);
+        }
+
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
+        {
+            DateTime end = DateTime.UtcNow + timeout;
+            while (Status != desiredStatus)
+            {
+                if (DateTime.UtcNow >= end)
+                    throw new TimeoutException("The service " + ServiceName + " did not reach " + desiredStatus + " within " + timeout + ".");
+                Thread.Sleep(250);
+            }
         }
 
         void CheckInstalled()
