@@ -27,7 +27,7 @@ namespace Tests
             Assert.False((bool)Call("isOnRegistryStartup", "TelroFen"));
 
             Call("RunStartup", true);
-            Call("RunStartup_LocalMachin", true);
+            Call("RunStartup_LocalMachine", true);
             foreach (RegistryKey root in new[] { Registry.CurrentUser, Registry.LocalMachine })
                 using (RegistryKey run = root.OpenSubKey(RunKey, true))
                 {

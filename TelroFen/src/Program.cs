@@ -49,7 +49,7 @@ namespace TelroFen
                 // there is only logged.
                 if (!isOnRegistryStartup_LocalMachine("TelroFen"))
                 {
-                    RunStartup_LocalMachin(true);
+                    RunStartup_LocalMachine(true);
                 }               
 
                 Timer_TostartSystrayApp = new System.Timers.Timer();
@@ -60,7 +60,7 @@ namespace TelroFen
                 Timer_TostartSystrayApp.Start();
                 _quitEvent.WaitOne();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -127,7 +127,7 @@ namespace TelroFen
 
                 // With false, DeleteValue does not throw when the value is already absent.
                 if (RunOnStartup)
-                    rk.SetValue("TelroFen", System.Windows.Forms.Application.ExecutablePath.ToString());
+                    rk.SetValue("TelroFen", System.Windows.Forms.Application.ExecutablePath);
                 else
                     rk.DeleteValue("TelroFen", false);
             }
@@ -136,7 +136,7 @@ namespace TelroFen
                 loger.WriteLog("excetion In trayapptimer RunStartup - " + ex.Message);
             }
         }
-        private static void RunStartup_LocalMachin(bool RunOnStartup = false)
+        private static void RunStartup_LocalMachine(bool RunOnStartup = false)
         {
             try
             {
@@ -145,7 +145,7 @@ namespace TelroFen
                 RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
 
                 if (RunOnStartup)
-                    rk.SetValue("TelroFen", System.Windows.Forms.Application.ExecutablePath.ToString());
+                    rk.SetValue("TelroFen", System.Windows.Forms.Application.ExecutablePath);
                 else
                     rk.DeleteValue("TelroFen", false);
             }
@@ -172,7 +172,7 @@ namespace TelroFen
 
                 return false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
@@ -194,7 +194,7 @@ namespace TelroFen
 
                 return false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
