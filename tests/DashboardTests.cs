@@ -59,7 +59,7 @@ namespace Tests
         public void Dashboard_without_database_says_so()
         {
             Helpers.WriteDatabase(new serialnumber_node() { SR_Number = "SN102" });
-            File.Delete(CommonMethods.DatabaseFlePath);
+            File.Delete(CommonMethods.DatabaseFilePath);
             using (Product_Dashboard dashboard = new Product_Dashboard())
             {
                 dashboard.ShowDatabase();
@@ -99,7 +99,7 @@ namespace Tests
             using (ProcessIcon icon = new ProcessIcon())
             {
                 ProcessIcon.Timer_ChangeIconPer5SecAndShowPopupPerHour.Stop();
-                FieldInfo balloon = typeof(ProcessIcon).GetField("ni_Ballon", BindingFlags.Instance | BindingFlags.NonPublic);
+                FieldInfo balloon = typeof(ProcessIcon).GetField("ni_Balloon", BindingFlags.Instance | BindingFlags.NonPublic);
                 object atStart = balloon.GetValue(icon);
                 for (int tick = 1; tick < 50; tick++)
                     Helpers.Raise(icon, "Timer_ChangeIconPer5SecAndShowPopupPerHour_Method");
@@ -118,7 +118,7 @@ namespace Tests
             Program.Start_Timer();
             try
             {
-                Program.MianTimer_ShowPopupPerHour.Interval = 100;
+                Program.MainTimer_ShowPopupPerHour.Interval = 100;
                 Thread.Sleep(500);
                 // Made off the loop, the balloon's clicks would never reach the dashboard.
                 Assert.Null(balloon.GetValue(null));
@@ -134,7 +134,7 @@ namespace Tests
             }
             finally
             {
-                Program.MianTimer_ShowPopupPerHour.Stop();
+                Program.MainTimer_ShowPopupPerHour.Stop();
             }
         }
 

@@ -21,14 +21,14 @@ namespace Tests
         /// </summary>
         static Helpers()
         {
-            CommonMethods.DatabaseFlePath = Path.Combine(Folder, "deviceInfo.dll");
+            CommonMethods.DatabaseFilePath = Path.Combine(Folder, "deviceInfo.dll");
         }
 
         /// <summary>Writes deviceInfo.dll beside the program as the RD service does, with one device.</summary>
         public static void WriteDatabase(serialnumber_node node, string envv = null)
         {
             Database db = new Database() { envv = envv, current_serial_number = node.SR_Number, serialnumber_node_arr_o = new[] { node } };
-            File.WriteAllText(CommonMethods.DatabaseFlePath, CommonMethods.Encrypt(JsonConvert.SerializeObject(db), "#SHA256"));
+            File.WriteAllText(CommonMethods.DatabaseFilePath, CommonMethods.Encrypt(JsonConvert.SerializeObject(db), "#SHA256"));
         }
 
         public static string Date(int days_from_today)

@@ -27,7 +27,7 @@ namespace SelroLio
     public class CommonMethods
     {
         public static string startuppath = AppDomain.CurrentDomain.BaseDirectory;
-        public static string DatabaseFlePath = AppDomain.CurrentDomain.BaseDirectory + "deviceInfo.dll";
+        public static string DatabaseFilePath = AppDomain.CurrentDomain.BaseDirectory + "deviceInfo.dll";
 
         public static string HTTPS_Method(int port, string method)
         {
@@ -106,8 +106,8 @@ namespace SelroLio
                 glob.UIDAI_RDserviceVersion = configuration.AppSettings.Settings["rdsVer"].Value;
                 glob.InternalRdservice_VersionName = configuration.AppSettings.Settings["InternalRDServiceVersion"].Value;
                 string rdservice_ip = configuration.AppSettings.Settings["RDServiceIp"].Value;
-                var ip_arry = rdservice_ip.Split(new[] { ':', '/', '/' }, StringSplitOptions.RemoveEmptyEntries);
-                glob.ProtocolSetting = ip_arry[0];
+                var ip_array = rdservice_ip.Split(new[] { ':', '/', '/' }, StringSplitOptions.RemoveEmptyEntries);
+                glob.ProtocolSetting = ip_array[0];
             }
             catch (Exception ex)
             {
@@ -163,9 +163,9 @@ namespace SelroLio
         {
             try
             {
-                if (File.Exists(DatabaseFlePath) == true)
+                if (File.Exists(DatabaseFilePath) == true)
                 {
-                    string str = File.ReadAllText(DatabaseFlePath);
+                    string str = File.ReadAllText(DatabaseFilePath);
                     str = Decrypt(str, "#SHA256");
                     globcls.db_obj = JsonConvert.DeserializeObject<Database>(str);
                     return true;
@@ -197,9 +197,9 @@ namespace SelroLio
                     }
                     if (globcls.serialnumber_node_obj_P.version_code != "" && globcls.serialnumber_node_obj_P.version_code != null)
                     {
-                        int L_currec_ver = Convert.ToInt32(glob.InternalRdservice_VersionCode);
+                        int L_current_ver = Convert.ToInt32(glob.InternalRdservice_VersionCode);
                         int DB_ver = Convert.ToInt32(globcls.serialnumber_node_obj_P.version_code);
-                        if (DB_ver > L_currec_ver)
+                        if (DB_ver > L_current_ver)
                         {
                             glob.Dashboard_NumberOfWarning++;
                             glob.NewVersionPath = globcls.serialnumber_node_obj_P.version_path;
@@ -213,9 +213,9 @@ namespace SelroLio
                     {
                         DateTime Activationfrom = DateTime.ParseExact(globcls.serialnumber_node_obj_P.activation_from, "dd-MM-yyyy", CultureInfo.InvariantCulture);
                         DateTime Activationto = DateTime.ParseExact(globcls.serialnumber_node_obj_P.activation_to, "dd-MM-yyyy", CultureInfo.InvariantCulture);
-                        int daysremmiing_onto = Convert.ToInt32((Activationto - DateTime.Today).TotalDays);
-                        int d_w = Convert.ToInt32(globcls.serialnumber_node_obj_P.activation_days_for_warning);
-                        if (daysremmiing_onto < d_w)
+                        int daysremaining_onto = Convert.ToInt32((Activationto - DateTime.Today).TotalDays);
+                        int days_for_warning = Convert.ToInt32(globcls.serialnumber_node_obj_P.activation_days_for_warning);
+                        if (daysremaining_onto < days_for_warning)
                         {
                             glob.Dashboard_NumberOfWarning++;
                         }
@@ -229,9 +229,9 @@ namespace SelroLio
                         DateTime otp_from = DateTime.ParseExact(globcls.serialnumber_node_obj_P.otp_from, "dd-MM-yyyy", CultureInfo.InvariantCulture);
                         DateTime otp_to = DateTime.ParseExact(globcls.serialnumber_node_obj_P.otp_to, "dd-MM-yyyy", CultureInfo.InvariantCulture);
                         double totaldays = (otp_to - otp_from).TotalDays;
-                        int daysremmiing = Convert.ToInt32((otp_to - DateTime.Today).TotalDays);
-                        int d_w = Convert.ToInt32(globcls.serialnumber_node_obj_P.otp_days_for_warning);
-                        if(daysremmiing < d_w)
+                        int daysremaining = Convert.ToInt32((otp_to - DateTime.Today).TotalDays);
+                        int days_for_warning = Convert.ToInt32(globcls.serialnumber_node_obj_P.otp_days_for_warning);
+                        if(daysremaining < days_for_warning)
                         {
                             glob.Dashboard_NumberOfWarning++;
                         }

@@ -116,15 +116,15 @@ namespace SelroLio
         {
             try
             {
-                int num_nosis = 0;
+                int numberOfWarnings = 0;
 
-                if (glob.Device_Serial == "" || glob.Device_Serial.Contains("Failed_Serial")) { num_nosis = num_nosis + 1; }
-                if (glob.Is_Internet_Connected == false) { num_nosis = num_nosis + 1; }
-                return num_nosis;
+                if (glob.Device_Serial == "" || glob.Device_Serial.Contains("Failed_Serial")) { numberOfWarnings = numberOfWarnings + 1; }
+                if (glob.Is_Internet_Connected == false) { numberOfWarnings = numberOfWarnings + 1; }
+                return numberOfWarnings;
             }
             catch (Exception ex)
             {
-                loger.WriteLog("err", "CreCheckIfAnyWarningsate() - " + ex.ToString());
+                loger.WriteLog("err", "CheckIfAnyWarnings() - " + ex.ToString());
                 return -1;
             }
         }
@@ -132,8 +132,8 @@ namespace SelroLio
         {
             if (IsFormOpen("Product_Dashboard") == false)
             {
-                Product_Dashboard porductdasboard_o = new Product_Dashboard();
-                porductdasboard_o.ShowDialog();
+                Product_Dashboard productDashboard_o = new Product_Dashboard();
+                productDashboard_o.ShowDialog();
             }
         }
         void StatusAndSettings_Form_Show(object sender, EventArgs e)
@@ -171,8 +171,8 @@ namespace SelroLio
         {
             try
             {
-                RenbeVexRDService_Update Winmb_o = new RenbeVexRDService_Update();
-                Winmb_o.ShowDialog();
+                RenbeVexRDService_Update updater_o = new RenbeVexRDService_Update();
+                updater_o.ShowDialog();
             }
             catch (Exception ex)
             {

@@ -24,9 +24,9 @@ namespace SelroLio
         Timer timer1;
         Timer timer2;
         Stopwatch sw;
-        static SHA256 mySHA2561 = SHA256.Create();
-        Byte[] key1211 = mySHA2561.ComputeHash(Encoding.ASCII.GetBytes("KEY_PASSPHRASE_PLACEHOLDER"));
-        Byte[] iv1211 = new byte[16];
+        static SHA256 sha256 = SHA256.Create();
+        Byte[] key = sha256.ComputeHash(Encoding.ASCII.GetBytes("KEY_PASSPHRASE_PLACEHOLDER"));
+        Byte[] iv = new byte[16];
 
         /// <summary>
         /// Stays -1 until a reply is parsed, and 0 means success.

@@ -14,7 +14,7 @@ namespace SelroLio
     class ProcessIcon : IDisposable
     {
         NotifyIcon ni;
-        NotifyIcon ni_Ballon;
+        NotifyIcon ni_Balloon;
         public static System.Windows.Forms.Timer Timer_ChangeIconPer5SecAndShowPopupPerHour;
 
         int timeToShowPOPUP;
@@ -126,15 +126,15 @@ namespace SelroLio
                 if (timeToShowPOPUP == 50)
                 {
                     timeToShowPOPUP = 0;
-                    int totaltNumberOfWarnings = glob.Dashboard_NumberOfWarning + glob.ServiceStatus_NumberOfWarning;
-                    if (totaltNumberOfWarnings != 0)
-                        ShowBalloonTipDashboard(totaltNumberOfWarnings);
+                    int totalNumberOfWarnings = glob.Dashboard_NumberOfWarning + glob.ServiceStatus_NumberOfWarning;
+                    if (totalNumberOfWarnings != 0)
+                        ShowBalloonTipDashboard(totalNumberOfWarnings);
                 }
             }
             catch (Exception m)
             {
                 // Only the message is logged, with no stack trace.
-                loger.WriteLog("err", "Error in MianTimer_ShowPopupPerHour_Method() - " + m.Message);
+                loger.WriteLog("err", "Error in Timer_ChangeIconPer5SecAndShowPopupPerHour_Method() - " + m.Message);
             }
         }
 
@@ -149,8 +149,8 @@ namespace SelroLio
                 //Show popup only if there is any error or warning
                 if (glob.Dashboard_NumberOfWarning != 0 || glob.ServiceStatus_NumberOfWarning != 0) 
                 {
-                    int totaltNumberOfWarnings = glob.Dashboard_NumberOfWarning + glob.ServiceStatus_NumberOfWarning;
-                    ShowBalloonTipDashboard(totaltNumberOfWarnings);
+                    int totalNumberOfWarnings = glob.Dashboard_NumberOfWarning + glob.ServiceStatus_NumberOfWarning;
+                    ShowBalloonTipDashboard(totalNumberOfWarnings);
                 }
             }
             catch (Exception m)
@@ -167,19 +167,19 @@ namespace SelroLio
                 // Each balloon gets its own NotifyIcon, separate from the main tray icon, and the
                 // previous one leaves the tray. It must be visible before ShowBalloonTip, or
                 // nothing is shown.
-                if (ni_Ballon != null) ni_Ballon.Dispose();
-                ni_Ballon = new NotifyIcon();
-                ni_Ballon.Visible = true;
-                ni_Ballon.Icon = SystemIcons.Exclamation;
-                ni_Ballon.BalloonTipTitle = "RenbeVex RDService Dashboard";
-                ni_Ballon.BalloonTipText = "You Have " + count + " New warnings. Check Renbevex RDservive Client Application...";
-                ni_Ballon.BalloonTipIcon = ToolTipIcon.Info;
+                if (ni_Balloon != null) ni_Balloon.Dispose();
+                ni_Balloon = new NotifyIcon();
+                ni_Balloon.Visible = true;
+                ni_Balloon.Icon = SystemIcons.Exclamation;
+                ni_Balloon.BalloonTipTitle = "RenbeVex RDService Dashboard";
+                ni_Balloon.BalloonTipText = "You Have " + count + " New warnings. Check Renbevex RDservive Client Application...";
+                ni_Balloon.BalloonTipIcon = ToolTipIcon.Info;
                 // The timeout is 1000 ms. Windows may apply its own minimum and maximum display
                 // time.
-                ni_Ballon.ShowBalloonTip(1000);
+                ni_Balloon.ShowBalloonTip(1000);
                 // The click handler is attached after the balloon is shown. Each balloon has its
                 // own instance, so one click opens one dashboard.
-                ni_Ballon.BalloonTipClicked += Dashboard_notifyIcon1_BalloonTipClicked;
+                ni_Balloon.BalloonTipClicked += Dashboard_notifyIcon1_BalloonTipClicked;
             }
             catch (Exception)
             { };

@@ -32,7 +32,7 @@ namespace SelroLio
             try
             {
                 CommonMethods.ReadDatabaseAndUpdateMenuDashboard();
-                bool hasDevice = File.Exists(CommonMethods.DatabaseFlePath) && globcls.db_obj != null && !string.IsNullOrEmpty(globcls.db_obj.current_serial_number);
+                bool hasDevice = File.Exists(CommonMethods.DatabaseFilePath) && globcls.db_obj != null && !string.IsNullOrEmpty(globcls.db_obj.current_serial_number);
                 panel_Sections.Visible = hasDevice;
                 label_NoDevice.Text = hasDevice ? "" : "No device database (deviceInfo.dll) or no current device found. Check the RDService status.";
                 if (!hasDevice)

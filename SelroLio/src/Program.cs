@@ -10,12 +10,12 @@ namespace SelroLio
     {
 
         public static string startuppath = AppDomain.CurrentDomain.BaseDirectory;
-        static string DatabaseFlePath = AppDomain.CurrentDomain.BaseDirectory + "deviceInfo.dll";
+        static string DatabaseFilePath = AppDomain.CurrentDomain.BaseDirectory + "deviceInfo.dll";
         private static Mutex mutex = new Mutex(false, "SelroLio");
         static NotifyIcon notifyIcon_Main;
-        static NotifyIcon ni_1;
-        static NotifyIcon ni_2;
-        public static System.Windows.Forms.Timer MianTimer_ShowPopupPerHour;
+        static NotifyIcon notifyIcon_MC_NULL;
+        static NotifyIcon notifyIcon_Current_status;
+        public static System.Windows.Forms.Timer MainTimer_ShowPopupPerHour;
         static string prevMSG = "";
 
         /// <summary>
@@ -58,13 +58,13 @@ namespace SelroLio
         {
             try
             {
-                MianTimer_ShowPopupPerHour = new System.Windows.Forms.Timer();
-                MianTimer_ShowPopupPerHour.Tick += new EventHandler(MianTimer_ShowPopupPerHour_Method);
+                MainTimer_ShowPopupPerHour = new System.Windows.Forms.Timer();
+                MainTimer_ShowPopupPerHour.Tick += new EventHandler(MainTimer_ShowPopupPerHour_Method);
                 // 3.6e+6 ms = 60 × 60 × 1000 = 3,600,000 ms, one hour. The first Tick fires one
                 // full interval after start, not immediately.
-                MianTimer_ShowPopupPerHour.Interval = (int)3.6e+6; //1 hour=3600000
-                MianTimer_ShowPopupPerHour.Enabled = true;
-                MianTimer_ShowPopupPerHour.Start();
+                MainTimer_ShowPopupPerHour.Interval = (int)3.6e+6; //1 hour=3600000
+                MainTimer_ShowPopupPerHour.Enabled = true;
+                MainTimer_ShowPopupPerHour.Start();
             }
             catch (Exception ex)
             {
@@ -76,7 +76,7 @@ namespace SelroLio
         /// Runs on the thread of the tray's message loop, so the balloon's clicks reach its handler.
         /// Errors are logged with the message only, without the stack trace.
         /// </summary>
-        private static void MianTimer_ShowPopupPerHour_Method(object source, EventArgs e)
+        private static void MainTimer_ShowPopupPerHour_Method(object source, EventArgs e)
         {
             try
             {
@@ -84,7 +84,7 @@ namespace SelroLio
             }
             catch (Exception ex)
             {
-                loger.WriteLog("err", "Error in MianTimer_ShowPopupPerHour_Method() - " + ex.Message);
+                loger.WriteLog("err", "Error in MainTimer_ShowPopupPerHour_Method() - " + ex.Message);
             }
         }
 
@@ -114,14 +114,14 @@ namespace SelroLio
         {
             try
             {
-                ni_1 = new NotifyIcon();
+                notifyIcon_MC_NULL = new NotifyIcon();
                 //make the icon visible
-                ni_1.Visible = true;
-                ni_1.Icon = SystemIcons.Exclamation;
-                ni_1.BalloonTipTitle = "RenbeVex RDService Dashboard";
-                ni_1.BalloonTipText = "Device Needs to be Re-Initialized.. goto Renbevex Trayicon -> Dashboard - > \"Refresh Button\"";
-                ni_1.BalloonTipIcon = ToolTipIcon.Info;
-                ni_1.ShowBalloonTip(1500);
+                notifyIcon_MC_NULL.Visible = true;
+                notifyIcon_MC_NULL.Icon = SystemIcons.Exclamation;
+                notifyIcon_MC_NULL.BalloonTipTitle = "RenbeVex RDService Dashboard";
+                notifyIcon_MC_NULL.BalloonTipText = "Device Needs to be Re-Initialized.. goto Renbevex Trayicon -> Dashboard - > \"Refresh Button\"";
+                notifyIcon_MC_NULL.BalloonTipIcon = ToolTipIcon.Info;
+                notifyIcon_MC_NULL.ShowBalloonTip(1500);
             }
             catch (Exception)
             {
@@ -133,19 +133,19 @@ namespace SelroLio
         {
             try
             {
-                ni_2 = new System.Windows.Forms.NotifyIcon();
+                notifyIcon_Current_status = new System.Windows.Forms.NotifyIcon();
                 // A message identical to the last one shown is not shown again; prevMSG is updated
                 // only after a balloon is displayed.
                 if (prevMSG != msg)
                 {
                     //make the icon visible
-                    ni_2.Visible = true;
-                    ni_2.Icon = SystemIcons.Exclamation;
-                    ni_2.BalloonTipTitle = "RenbeVex RDService Status";
-                    ni_2.BalloonTipText = msg;
-                    ni_2.BalloonTipIcon = ToolTipIcon.Info;
-                    ni_2.ShowBalloonTip(1000);
-                    prevMSG = ni_2.BalloonTipText;
+                    notifyIcon_Current_status.Visible = true;
+                    notifyIcon_Current_status.Icon = SystemIcons.Exclamation;
+                    notifyIcon_Current_status.BalloonTipTitle = "RenbeVex RDService Status";
+                    notifyIcon_Current_status.BalloonTipText = msg;
+                    notifyIcon_Current_status.BalloonTipIcon = ToolTipIcon.Info;
+                    notifyIcon_Current_status.ShowBalloonTip(1000);
+                    prevMSG = notifyIcon_Current_status.BalloonTipText;
                 }
             }
             catch (Exception)

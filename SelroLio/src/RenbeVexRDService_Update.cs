@@ -23,7 +23,7 @@ namespace SelroLio
         public static bool IsNewerVersionKnown()
         {
             string version_code = globcls.serialnumber_node_obj_P.version_code;
-            return File.Exists(CommonMethods.DatabaseFlePath) && !string.IsNullOrEmpty(version_code)
+            return File.Exists(CommonMethods.DatabaseFilePath) && !string.IsNullOrEmpty(version_code)
                 && Convert.ToInt32(version_code) > Convert.ToInt32(glob.InternalRdservice_VersionCode);
         }
 

@@ -137,7 +137,7 @@ namespace SelroLio
             }
             catch (Exception ex)
             {
-                loger.WriteLog("err", "changeGUIAsPerFilechange() -" + ex.ToString());
+                loger.WriteLog("err", "changeGUIOnTimer() -" + ex.ToString());
 
             }
         }
@@ -412,23 +412,23 @@ namespace SelroLio
                         }
                     }
 
-                    string protocl_slctd = "";
+                    string protocol_selected = "";
                     //---------------- protocol ====
                     if (this.radioButton_HTTP.Checked)
                     {
                         Config.AppSettings.Settings["RDServiceIp"].Value = "http://localhost";
-                        protocl_slctd = "HTTP";
+                        protocol_selected = "HTTP";
                     }
                     else
                     {
                         Config.AppSettings.Settings["RDServiceIp"].Value = "https://+";
-                        protocl_slctd = "HTTPS";
+                        protocol_selected = "HTTPS";
                     }
                     Config.Save();
                     System.Windows.Forms.Application.DoEvents();
                     this.richTextBox1_StatusBox.Text += "Proxy : " + Config.AppSettings.Settings["isProxyEnabled"].Value + Environment.NewLine;
 
-                    this.richTextBox1_StatusBox.Text += "Protocol : " + protocl_slctd + Environment.NewLine;
+                    this.richTextBox1_StatusBox.Text += "Protocol : " + protocol_selected + Environment.NewLine;
 
                     this.richTextBox1_StatusBox.Text += "Setting Saved Succesfully..!! " + Environment.NewLine;
 
@@ -449,7 +449,7 @@ namespace SelroLio
                         System.Windows.Forms.Cursor.Current = Cursors.Default;
                     }
                     
-                    if (protocl_slctd == "HTTPS")
+                    if (protocol_selected == "HTTPS")
                     {
                         Bind_HTTPS_CertificateToPORT();
                     }
@@ -696,7 +696,7 @@ namespace SelroLio
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                if (System.IO.File.Exists(CommonMethods.DatabaseFlePath) && globcls.serialnumber_node_obj_P.mc_P != null && globcls.serialnumber_node_obj_P.mc_P != "" && CommonMethods.Check_MC_Validity(globcls.serialnumber_node_obj_P.mc_P))
+                if (System.IO.File.Exists(CommonMethods.DatabaseFilePath) && globcls.serialnumber_node_obj_P.mc_P != null && globcls.serialnumber_node_obj_P.mc_P != "" && CommonMethods.Check_MC_Validity(globcls.serialnumber_node_obj_P.mc_P))
                 {
                     MessageBox.Show("Your Device is Already registered on PRODUCTION Environment...!");
                     this.Cursor = Cursors.Default;
@@ -752,7 +752,7 @@ namespace SelroLio
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                if (System.IO.File.Exists(CommonMethods.DatabaseFlePath) && globcls.serialnumber_node_obj_P.mc_PP != null && globcls.serialnumber_node_obj_P.mc_PP != "" && CommonMethods.Check_MC_Validity(globcls.serialnumber_node_obj_P.mc_PP))
+                if (System.IO.File.Exists(CommonMethods.DatabaseFilePath) && globcls.serialnumber_node_obj_P.mc_PP != null && globcls.serialnumber_node_obj_P.mc_PP != "" && CommonMethods.Check_MC_Validity(globcls.serialnumber_node_obj_P.mc_PP))
                 {
                     MessageBox.Show("Your Device is Already registered on PRE-PRODUCTION Environment...!");
                     this.Cursor = Cursors.Default;
@@ -808,7 +808,7 @@ namespace SelroLio
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                if (System.IO.File.Exists(CommonMethods.DatabaseFlePath) && globcls.serialnumber_node_obj_P.mc_S != null && globcls.serialnumber_node_obj_P.mc_S != "" && CommonMethods.Check_MC_Validity(globcls.serialnumber_node_obj_P.mc_S))
+                if (System.IO.File.Exists(CommonMethods.DatabaseFilePath) && globcls.serialnumber_node_obj_P.mc_S != null && globcls.serialnumber_node_obj_P.mc_S != "" && CommonMethods.Check_MC_Validity(globcls.serialnumber_node_obj_P.mc_S))
                 {
                     MessageBox.Show("Your Device is Already registered on STAGING Environment...!");
                     this.Cursor = Cursors.Default;
@@ -860,9 +860,9 @@ namespace SelroLio
         {
             try
             {
-                if (File.Exists(CommonMethods.DatabaseFlePath))
+                if (File.Exists(CommonMethods.DatabaseFilePath))
                 {
-                    globcls.db_obj = JsonConvert.DeserializeObject<Database>(CommonMethods.Decrypt(File.ReadAllText(CommonMethods.DatabaseFlePath), "#SHA256"));
+                    globcls.db_obj = JsonConvert.DeserializeObject<Database>(CommonMethods.Decrypt(File.ReadAllText(CommonMethods.DatabaseFilePath), "#SHA256"));
                     if (globcls.db_obj.current_serial_number != "")
                     {
                         globcls.serialnumber_node_obj_P = new serialnumber_node();
@@ -988,7 +988,7 @@ namespace SelroLio
         {
             try
             {
-                var lastWriteTime = System.IO.File.GetLastWriteTime(CommonMethods.DatabaseFlePath);
+                var lastWriteTime = System.IO.File.GetLastWriteTime(CommonMethods.DatabaseFilePath);
                 if (lastWriteTime != lastRead)
                 {
                     if (this.IsHandleCreated)
@@ -1011,9 +1011,9 @@ namespace SelroLio
             {
                 this.richTextBox1_StatusBox.Text = "Revoking RDService... please wait for few seconds" + Environment.NewLine;
                 this.Cursor = Cursors.WaitCursor;
-                if (System.IO.File.Exists(CommonMethods.DatabaseFlePath))
+                if (System.IO.File.Exists(CommonMethods.DatabaseFilePath))
                 {
-                    System.IO.File.Delete(CommonMethods.DatabaseFlePath);
+                    System.IO.File.Delete(CommonMethods.DatabaseFilePath);
                 }
                 string output = "";
                 if (CommonMethods.RDService_Status())
@@ -1165,23 +1165,23 @@ namespace SelroLio
                             Config.AppSettings.Settings["isCredentialsRequired"].Value = "false";
                     }
 
-                    string protocl_slctd = "";
+                    string protocol_selected = "";
                     //---------------- protocol ====
                     if (this.radioButton_HTTP.Checked)
                     {
                         Config.AppSettings.Settings["RDServiceIp"].Value = "http://localhost";
-                        protocl_slctd = "HTTP";
+                        protocol_selected = "HTTP";
                     }
                     else
                     {
                         Config.AppSettings.Settings["RDServiceIp"].Value = "https://+";
-                        protocl_slctd = "HTTPS";
+                        protocol_selected = "HTTPS";
                     }
                     Config.Save();
 
                     System.Windows.Forms.Application.DoEvents();
                     this.richTextBox1_StatusBox.Text += "Proxy : " + Config.AppSettings.Settings["isProxyEnabled"].Value + Environment.NewLine;
-                    this.richTextBox1_StatusBox.Text += "Protocol : " + protocl_slctd + Environment.NewLine;
+                    this.richTextBox1_StatusBox.Text += "Protocol : " + protocol_selected + Environment.NewLine;
                     this.richTextBox1_StatusBox.Text += "Values Saved to Config..!" + Environment.NewLine;
                     this.richTextBox1_StatusBox.Text += "Restarting RenbeVex RDService" + Environment.NewLine;
 
