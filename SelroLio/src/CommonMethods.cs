@@ -86,10 +86,9 @@ namespace SelroLio
             try
             {
                 string configFileName = "RenbeVex_RDService_WindowsService.exe.config";
-                string startupPath2 = AppDomain.CurrentDomain.BaseDirectory;
 
                 // Map the config file
-                ExeConfigurationFileMap map = new ExeConfigurationFileMap() { ExeConfigFilename = startupPath2 + configFileName };
+                ExeConfigurationFileMap map = new ExeConfigurationFileMap() { ExeConfigFilename = startuppath + configFileName };
 
                 // Get the config
                 System.Configuration.Configuration configuration = ConfigurationManager.OpenMappedExeConfiguration(
@@ -121,8 +120,7 @@ namespace SelroLio
                 var tripleDes = new TripleDESCryptoServiceProvider();
                 var md5 = new MD5CryptoServiceProvider();
 
-                var strKey2 = strKey;
-                var byteHash = md5.ComputeHash(Encoding.ASCII.GetBytes(strKey2));
+                var byteHash = md5.ComputeHash(Encoding.ASCII.GetBytes(strKey));
                 tripleDes.Key = byteHash;
                 tripleDes.Mode = CipherMode.ECB;
                 var byteBuff = Encoding.ASCII.GetBytes(strToEncrypt);
@@ -141,15 +139,13 @@ namespace SelroLio
             {
                 var tripleDes = new TripleDESCryptoServiceProvider();
                 var md5 = new MD5CryptoServiceProvider();
-                var strKey2 = strKey;
-                var byteHash = md5.ComputeHash(Encoding.ASCII.GetBytes(strKey2));
+                var byteHash = md5.ComputeHash(Encoding.ASCII.GetBytes(strKey));
                 tripleDes.Key = byteHash;
                 tripleDes.Mode = CipherMode.ECB;
 
                 var byteBuff = Convert.FromBase64String(strEncrypted);
                 var strDecrypted = Encoding.ASCII.GetString(
                    tripleDes.CreateDecryptor().TransformFinalBlock(byteBuff, 0, byteBuff.Length));
-                tripleDes = null;
                 return strDecrypted;
             }
             catch (Exception ex)
@@ -228,7 +224,6 @@ namespace SelroLio
                     {
                         DateTime otp_from = DateTime.ParseExact(globcls.serialnumber_node_obj_P.otp_from, "dd-MM-yyyy", CultureInfo.InvariantCulture);
                         DateTime otp_to = DateTime.ParseExact(globcls.serialnumber_node_obj_P.otp_to, "dd-MM-yyyy", CultureInfo.InvariantCulture);
-                        double totaldays = (otp_to - otp_from).TotalDays;
                         int daysremaining = Convert.ToInt32((otp_to - DateTime.Today).TotalDays);
                         int days_for_warning = Convert.ToInt32(globcls.serialnumber_node_obj_P.otp_days_for_warning);
                         if(daysremaining < days_for_warning)
@@ -280,7 +275,6 @@ namespace SelroLio
             try
             {
                 DateTime dte;
-                dte = new DateTime();
 
                 if (signed_device_public_key_MC != null)
                 {

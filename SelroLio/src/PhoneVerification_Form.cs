@@ -67,7 +67,7 @@ namespace SelroLio
                     if (File.Exists(portpath))
                     { port_value = Convert.ToInt32(File.ReadAllText(portpath)); }
                     if (File.Exists(protocolpath))
-                    { protocol_value = (File.ReadAllText(protocolpath)); }
+                    { protocol_value = File.ReadAllText(protocolpath); }
 
                     if (protocol_value == "http")
                     {
@@ -204,7 +204,7 @@ namespace SelroLio
                     if (File.Exists(portpath))
                     { port_value = Convert.ToInt32(File.ReadAllText(portpath)); }
                     if (File.Exists(protocolpath))
-                    { protocol_value = (File.ReadAllText(protocolpath)); }
+                    { protocol_value = File.ReadAllText(protocolpath); }
 
                     if (protocol_value == "http")
                     {

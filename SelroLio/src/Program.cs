@@ -60,9 +60,8 @@ namespace SelroLio
             {
                 MainTimer_ShowPopupPerHour = new System.Windows.Forms.Timer();
                 MainTimer_ShowPopupPerHour.Tick += new EventHandler(MainTimer_ShowPopupPerHour_Method);
-                // 3.6e+6 ms = 60 × 60 × 1000 = 3,600,000 ms, one hour. The first Tick fires one
-                // full interval after start, not immediately.
-                MainTimer_ShowPopupPerHour.Interval = (int)3.6e+6; //1 hour=3600000
+                // The first Tick fires one full interval after start, not immediately.
+                MainTimer_ShowPopupPerHour.Interval = 60 * 60 * 1000; //1 hour=3600000
                 MainTimer_ShowPopupPerHour.Enabled = true;
                 MainTimer_ShowPopupPerHour.Start();
             }

@@ -547,11 +547,10 @@ namespace SelroLio
         {
             try
             {
-                string strCertPath = path;
                 System.Security.Cryptography.X509Certificates.X509Store store = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.Root, System.Security.Cryptography.X509Certificates.StoreLocation.LocalMachine);
                 //load the certificate
                 store.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
-                store.Add(new System.Security.Cryptography.X509Certificates.X509Certificate2(System.Security.Cryptography.X509Certificates.X509Certificate.CreateFromCertFile(strCertPath)));
+                store.Add(new System.Security.Cryptography.X509Certificates.X509Certificate2(System.Security.Cryptography.X509Certificates.X509Certificate.CreateFromCertFile(path)));
                 store.Close();
                 loger.WriteLog("err", "ImportcanewInTrustedRoot() - CA certificate successfully added in TrustedRoot -----");
             }
@@ -585,8 +584,7 @@ namespace SelroLio
                 TripleDESCryptoServiceProvider objDESCrypto = new TripleDESCryptoServiceProvider();
                 MD5CryptoServiceProvider objHashMD5 = new MD5CryptoServiceProvider();
                 byte[] byteHash, byteBuff;
-                string strTempKey = strKey;
-                byteHash = objHashMD5.ComputeHash(System.Text.ASCIIEncoding.ASCII.GetBytes(strTempKey));
+                byteHash = objHashMD5.ComputeHash(System.Text.ASCIIEncoding.ASCII.GetBytes(strKey));
                 objDESCrypto.Key = byteHash;
                 objDESCrypto.Mode = System.Security.Cryptography.CipherMode.ECB;
                 byteBuff = System.Text.ASCIIEncoding.ASCII.GetBytes(strToEncrypt);
